@@ -1,0 +1,7 @@
+public partial class RMScript
+{
+    public override void Generate()
+    {
+        SetCustomUnitDifficulty(cIsLegendary);
+    }
+}
