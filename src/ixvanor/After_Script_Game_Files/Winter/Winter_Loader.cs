@@ -20,7 +20,7 @@ public partial class RMScript : RandomMap
             if (isLegendary)
             {
                 // We don't modify the Nuggets for legendary.
-                return;
+                continue;
             }
 
             List<string> protounitList = new List<string> { "NPC_Winter_Unit_IceKing", "NPC_Winter_Unit_AbominableSnowmanFighter" };
