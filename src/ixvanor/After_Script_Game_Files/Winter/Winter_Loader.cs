@@ -25,8 +25,6 @@ public partial class RMScript : RandomMap
 
             List<string> protounitList = new List<string> { "NPC_Winter_Unit_IceKing", "NPC_Winter_Unit_AbominableSnowmanFighter" };
             float[] hpList = new float[] { 50.0f, 100.0f, 150.0f, 200.0f, 250.0f };
-            float[] meleeDpsList = new float[] { 0.18f, 0.18f, 0.27f, 0.55f, 0.7f };
-            float[] rangedDpsList = new float[] { 0.15f, 0.15f, 0.27f, 0.55f, 0.7f };
 
             int tier = 1;
             for (int level = _gtStartingPlayerLevel; level <= _gtMaxPlayerLevel; level += _gtLevelsPerTier)
@@ -34,8 +32,8 @@ public partial class RMScript : RandomMap
                 CreateTrigger("P" + playerId + "_SetCustomUnitDifficulty_" + tier, true);
                 TriggerCondition_QuestVarCheck(_gtPlayerTier, ">=", tier);
                 float hpBonus = Core_GetArrayValue(tier, hpList);
-                float meleeDpsBonus = Core_GetArrayValue(tier, meleeDpsList);
-                float rangedDpsBonus = Core_GetArrayValue(tier, rangedDpsList);
+                float meleeDpsBonus = Core_GetArrayValue(tier, _gtNuggetMeleeDps);
+                float rangedDpsBonus = Core_GetArrayValue(tier, _gtNuggetRangedDps);
 
                 foreach (string protounit in protounitList)
                 {
